@@ -150,6 +150,8 @@ namespace XmlTagDiff.Tests
                 timer.Tick += delegate
                 {
                     timer.Stop();
+                    // As in StartLongCompare, the compare is left to block on its Invoke first.
+                    Thread.Sleep(300);
                     Find<Button>(form, "btnExit").PerformClick();
                 };
                 timer.Start();
@@ -172,7 +174,7 @@ namespace XmlTagDiff.Tests
         }
 
         /// <summary>
-        /// Starts a compare that runs for long and returns its thread.
+        /// Starts a compare that runs for long and returns its thread, waiting on this thread.
         /// </summary>
         Thread StartLongCompare(frmMain form)
         {
@@ -180,6 +182,9 @@ namespace XmlTagDiff.Tests
             Drop(form, "grpSlave", Write("second.xml", "<root />"));
             Find<Button>(form, "btnCompare").PerformClick();
             WaitFor(() => Find<Label>(form, "lblInfo").Text == "Comparison started!");
+            // Mono on arm64 crashes when an abort lands in running managed code, so the compare is
+            // left to block on its next Invoke to this thread before a test aborts it.
+            Thread.Sleep(1000);
             return (Thread)typeof(frmMain).GetField("compareThread", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
         }
 
