@@ -83,99 +83,118 @@ namespace XmlTagDiff
             if (!string.IsNullOrEmpty(txtMaster.Text) && !string.IsNullOrEmpty(txtCompareWith.Text))
             {
                 compareThread = new Thread(Compare);
-                compareThread.Start();
+                compareThread.Start(new string[] { txtMaster.Text, txtCompareWith.Text });
             }
         }
 
         /// <summary>
         /// Funkcija koja poredi tagove u nizu fajlova
         /// </summary>
-        private void Compare()
+        /// <param name="files">the master and the second file's paths, read on the UI thread</param>
+        private void Compare(object files)
         {
+            string[] paths = (string[])files;
+
             // The UI is switched to the running state first, which clears the old result and
             // disables Compare before any file is read.
             StartStopCompare(true, false);
 
-            //lista stringova u koju ce se smestiti svi izvuceni tagovi
-            List<string> aMaster = new List<string>(); 
+            StreamReader reader = null;
+            StreamReader reader2 = null;
 
-            //ucitavanje glavnog fajla iz kog ce se izvuci tagovi
-            StreamReader reader = new StreamReader(txtMaster.Text);
-
-            //ucitava se xml fajl iz kog ce se kasnije izvuci listu tagova
-            XmlReaderSettings settings = new XmlReaderSettings { DtdProcessing = DtdProcessing.Parse, XmlResolver = null };
-            // The DTD is parsed, but with no XmlResolver no external DTD or entity file is
-            // fetched.
-            XDocument doc = XDocument.Load(XmlReader.Create(reader, settings));
-
-            //XDocument.Descendants vraca sve tagove u fajlu, koji se dalje filtriraju tako da 
-            //se gledaju samo oni koji nemaju decu, odnosno poslednji tagovi u nizu
-            IEnumerable<XElement> master = doc.Descendants().Where(e => !e.Elements().Any());
-
-            //svi tagovi koji nemaju decu, se prolaze i od njih se formira string, koji se smesta u listu
-            foreach (XElement elem in master)
+            try
             {
-                string nodeName = string.Empty;
-                XElement curElem = elem;
-                while (curElem != null)
-            {
-                    //prosledjeni tag (bez dece) se smesta u string nodeName, koja se prosledjuje u listu
-                    nodeName = "/" + curElem.Name + nodeName;
+                //lista stringova u koju ce se smestiti svi izvuceni tagovi
+                List<string> aMaster = new List<string>(); 
 
-                    //uzima se roditelj proslednjenog taga iz glavnog fajla i ponovo se proverava da li ima roditelja
-                    //ukoliko ima, cilje se ponovi dok se ne dodju do gore tod fajla, i svi roditeljski tagovi se smeste u naziv taga detata
-                    curElem = curElem.Parent;
-                    // Invoke blocks this thread until the UI thread has repainted the bar, so the
-                    // marquee keeps moving during the walk.
+                //ucitavanje glavnog fajla iz kog ce se izvuci tagovi
+                reader = new StreamReader(paths[0]);
+
+                //ucitava se xml fajl iz kog ce se kasnije izvuci listu tagova
+                XmlReaderSettings settings = new XmlReaderSettings { DtdProcessing = DtdProcessing.Parse, XmlResolver = null };
+                // The DTD is parsed, but with no XmlResolver no external DTD or entity file is
+                // fetched.
+                XDocument doc = XDocument.Load(XmlReader.Create(reader, settings));
+
+                //XDocument.Descendants vraca sve tagove u fajlu, koji se dalje filtriraju tako da 
+                //se gledaju samo oni koji nemaju decu, odnosno poslednji tagovi u nizu
+                IEnumerable<XElement> master = doc.Descendants().Where(e => !e.Elements().Any());
+
+                //svi tagovi koji nemaju decu, se prolaze i od njih se formira string, koji se smesta u listu
+                foreach (XElement elem in master)
+                {
+                    string nodeName = string.Empty;
+                    XElement curElem = elem;
+                    while (curElem != null)
+                {
+                        //prosledjeni tag (bez dece) se smesta u string nodeName, koja se prosledjuje u listu
+                        nodeName = "/" + curElem.Name + nodeName;
+
+                        //uzima se roditelj proslednjenog taga iz glavnog fajla i ponovo se proverava da li ima roditelja
+                        //ukoliko ima, cilje se ponovi dok se ne dodju do gore tod fajla, i svi roditeljski tagovi se smeste u naziv taga detata
+                        curElem = curElem.Parent;
+                        // Invoke blocks this thread until the UI thread has repainted the bar, so the
+                        // marquee keeps moving during the walk.
+                        UpdateProgress();
+                    }
+
+                    // Repeated elements give the same path more than once, and each copy is kept.
+                    aMaster.Add(nodeName);
                     UpdateProgress();
                 }
 
-                // Repeated elements give the same path more than once, and each copy is kept.
-                aMaster.Add(nodeName);
-                UpdateProgress();
-            }
+                //druga lista stringova, u koju se skladiste tagovi, po istom principu kao prva
+                List<string> aCompare = new List<string>(); 
+                reader2 = new StreamReader(paths[1]);
 
-            //druga lista stringova, u koju se skladiste tagovi, po istom principu kao prva
-            List<string> aCompare = new List<string>(); 
-            StreamReader reader2 = new StreamReader(txtCompareWith.Text);
+                //XDocument.Descendants vraca sve tagove u fajlu, koji se dalje filtriraju tako da 
+                //se gledaju samo oni koji nemaju decu, odnosno poslednji tagovi u nizu
+                XDocument doc2 = XDocument.Load(XmlReader.Create(reader2, settings));
+                // The second file is reduced to leaf paths the same way as the master, so both lists
+                // can be compared as plain strings.
+                IEnumerable<XElement> compare = doc2.Descendants().Where(e => !e.Elements().Any());
 
-            //XDocument.Descendants vraca sve tagove u fajlu, koji se dalje filtriraju tako da 
-            //se gledaju samo oni koji nemaju decu, odnosno poslednji tagovi u nizu
-            XDocument doc2 = XDocument.Load(XmlReader.Create(reader2, settings));
-            // The second file is reduced to leaf paths the same way as the master, so both lists
-            // can be compared as plain strings.
-            IEnumerable<XElement> compare = doc2.Descendants().Where(e => !e.Elements().Any());
+                //tagovi se prolaze i od njih se ponovo pravi string, takav kao i u prvom fjalu
+                foreach (XElement elem in compare)
+                {
+                    string nodeName = string.Empty;
+                    XElement curElem = elem;
+                    while (curElem != null)
+                {
+                        nodeName = "/" + curElem.Name + nodeName;
+                        curElem = curElem.Parent;
+                        UpdateProgress();
+                    }
 
-            //tagovi se prolaze i od njih se ponovo pravi string, takav kao i u prvom fjalu
-            foreach (XElement elem in compare)
-            {
-                string nodeName = string.Empty;
-                XElement curElem = elem;
-                while (curElem != null)
-            {
-                    nodeName = "/" + curElem.Name + nodeName;
-                    curElem = curElem.Parent;
+                    aCompare.Add(nodeName);
                     UpdateProgress();
                 }
 
-                aCompare.Add(nodeName);
-                UpdateProgress();
-            }
+                //ovde se vrsi poredjenje stringova iz Master liste sa onima iz compare liste
+                foreach (string val in aMaster)
+                {
+                    //ukoliko dodje do razlike u stringovima, taj string se ispisuje u resultu
+                    if (!aCompare.Contains(val))
+                        AddText(val);
+                    UpdateProgress();
+                }
 
-            //ovde se vrsi poredjenje stringova iz Master liste sa onima iz compare liste
-            foreach (string val in aMaster)
+                StartStopCompare(false, true);
+            }
+            catch (Exception ex) when (!(ex is ThreadAbortException))
             {
-                //ukoliko dodje do razlike u stringovima, taj string se ispisuje u resultu
-                if (!aCompare.Contains(val))
-                    AddText(val);
-                UpdateProgress();
+                // A missing or malformed file ends the compare as a stop, and the reason is shown.
+                StartStopCompare(false, false);
+                this.BeginInvoke((MethodInvoker)delegate { MessageBox.Show(this, ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error); });
             }
-
-            //zatvaranje toka citanja fajlova
-            reader.Close();
-            reader2.Close();
-
-            StartStopCompare(false, true);
+            finally
+            {
+                //zatvaranje toka citanja fajlova
+                if (reader != null)
+                    reader.Close();
+                if (reader2 != null)
+                    reader2.Close();
+            }
         }
 
         /// <summary>

@@ -29,6 +29,15 @@ namespace XmlTagDiff.Tests
             {
                 Compare(form);
                 Assert.Equal("/root/a/c" + Environment.NewLine + "/root/d", Find<TextBox>(form, "txtResult").Text);
+
+                // A malformed file stops the compare and its error is shown; the program goes on.
+                answered = null;
+                Answer("OK", null);
+                Drop(form, "grpSlave", Write("second.xml", "<root><a>"));
+                Find<Button>(form, "btnCompare").PerformClick();
+                WaitFor(() => answered != null && !answered.Visible);
+                Assert.Equal("Comparison stopped!", Find<Label>(form, "lblInfo").Text);
+                Assert.True(Find<Button>(form, "btnCompare").Enabled);
             });
         }
 
