@@ -126,7 +126,7 @@ namespace XmlTagDiff
                     string nodeName = string.Empty;
                     XElement curElem = elem;
                     while (curElem != null)
-                {
+                    {
                         //prosledjeni tag (bez dece) se smesta u string nodeName, koja se prosledjuje u listu
                         nodeName = "/" + curElem.Name + nodeName;
 
@@ -160,7 +160,7 @@ namespace XmlTagDiff
                     string nodeName = string.Empty;
                     XElement curElem = elem;
                     while (curElem != null)
-                {
+                    {
                         nodeName = "/" + curElem.Name + nodeName;
                         curElem = curElem.Parent;
                         UpdateProgress();
