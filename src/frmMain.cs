@@ -26,11 +26,11 @@ namespace XmlTagDiff
             object[] objects = Assembly.GetExecutingAssembly().GetCustomAttributes(typeof(AssemblyTitleAttribute), false);
             if (objects.Length > 0)
             {
-                AssemblyTitleAttribute desc = (AssemblyTitleAttribute)objects[0];
+                AssemblyTitleAttribute title = (AssemblyTitleAttribute)objects[0];
                 // An empty title falls back to the assembly name, and the version is added either
                 // way.
-                if (desc.Title != "")
-                    name = desc.Title;
+                if (title.Title != "")
+                    name = title.Title;
             }
             this.Text = name + " " + aName.Version;
         }
